@@ -12,10 +12,10 @@ for (int i = 0; i < 5; i++)
 }
 GameObject trigger = car.transform.GetChild(4).gameObject;
 Collider vehicle = new GameObject { tag = args[0] }.AddComponent<Collider>();
-for (int frame = 1; frame <= 50; frame++)
+for (int frame = 1; frame <= 80; frame++)
 {
     MonoBehaviour.Frame(0.1f);
-    if (frame == 5) trigger.SendMessage("OnTriggerEnter", vehicle);
-    if (frame == 20) trigger.SendMessage("OnTriggerExit", vehicle);
+    if (frame is 5 or 10) trigger.SendMessage("OnTriggerEnter", vehicle);
+    if (frame is 20 or 45) trigger.SendMessage("OnTriggerExit", vehicle);
     System.Console.WriteLine($"{Time.time:0.0} {move.distance:0.00} {car.transform.GetChild(0).angle:0}");
 }

@@ -6,6 +6,7 @@ using SWS;
 public class Simple_TrafficSystem : MonoBehaviour
 {
     public GameObject[] wheels;
+    int inside;
 
     // Start is called before the first frame update
     void Start()
@@ -37,6 +38,7 @@ public class Simple_TrafficSystem : MonoBehaviour
             col.transform.root.tag.Equals("Road Painter") ||
             col.transform.root.tag.Equals("Traffic Cars"))
         {
+            inside++;
             StartCoroutine(delayedStop());
         }
     }
@@ -64,6 +66,7 @@ public class Simple_TrafficSystem : MonoBehaviour
             col.transform.root.tag.Equals("Road Painter") ||
             col.transform.root.tag.Equals("Traffic Cars"))
         {
+            inside--;
             StartCoroutine(delayedResume());
         }
     }
@@ -71,6 +74,7 @@ public class Simple_TrafficSystem : MonoBehaviour
     IEnumerator delayedResume()
     {
         yield return new WaitForSeconds(2);
+        if (inside > 0) yield break;
         transform.parent.GetComponent<splineMove>().Resume();
 
         for (int i = 0; i < wheels.Length; i++)

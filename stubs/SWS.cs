@@ -1,4 +1,4 @@
-// Small working stand-in for splineMove, at a fixed speed.
+// Small working stand-in for splineMove.
 using UnityEngine;
 
 namespace SWS;

@@ -1,4 +1,4 @@
-// Plain stand-in for the Unity engine, with what the scripts call.
+// Plain stand-in for the Unity engine.
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
@@ -22,7 +22,6 @@ public class Transform : Component
     public Transform root => parent?.root ?? this;
     public Transform GetChild(int index) => children[index];
     public void SetParent(Transform p) => (parent = p).children.Add(this);
-    // Keeps the turn about x.
     public void Rotate(float xAngle, float yAngle, float zAngle) => angle += xAngle;
 }
 
